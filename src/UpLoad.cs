@@ -14,7 +14,7 @@ public class UpLoad : MonoBehaviour
     public GameObject Failed;
     string name;
 
-    string uploadurl = "http://203.0.113.10/Concentration/RankingUpdate.php";
+    public string uploadurl = "http://203.0.113.10/Concentration/RankingUpdate.php";
     // Use this for initialization
     void Start()
     {
@@ -69,6 +69,10 @@ public class UpLoad : MonoBehaviour
         if (w.error == null)
         {
             Success();
+        }
+        else
+        {
+            failed();
         }
     }
 
